@@ -44,16 +44,18 @@ namespace LVBridge
             return signal;
         }
 
-        public void Write(LVEmsSignal signal, int anInput)
+        public bool Write(LVEmsSignal signal, int anInput)
         {
             try
             {
                 // SetData takes DC before phase, unlike the read order, so keep the argument order
                 // matched to it.
                 SharedMemAcessor.SetData(anInput, signal.amplitude, signal.frequency, signal.DC, signal.phase);
+                return true;
             }
             catch (Exception)
             {
+                return false;
             }
         }
 

@@ -9,7 +9,7 @@ public class LVBridgeTests
         LVBridge.LVBridge bridge = new LVBridge.LVBridge();
         bridge.ConnectSharedMemory();
         bridge.Write(new LVEmsSignal { amplitude = 1, frequency = 2, phase = 3, DC = 4 }, 0);
-        bridge.Write(new LVEmsSignal { amplitude = 5 }, 1);
+        Assert.True(bridge.Write(new LVEmsSignal { amplitude = 5 }, 1));
         LVEmsSignal signal = bridge.Read(0);
         Assert.Equal(new[] { 1.0, 2, 3, 4, -800, 800 }, new[] { signal.amplitude, signal.frequency, signal.phase, signal.DC, signal.min, signal.max });
         Assert.Equal(5, bridge.Read(1).amplitude);
@@ -17,12 +17,12 @@ public class LVBridgeTests
     }
 
     [Fact]
-    public void AfterDisconnectReadGivesDefaultAndWriteThrowsNothing()
+    public void AfterDisconnectReadGivesDefaultAndWriteFails()
     {
         LVBridge.LVBridge bridge = new LVBridge.LVBridge();
         bridge.ConnectSharedMemory();
         bridge.Disconnect();
-        bridge.Write(new LVEmsSignal(), 0);
+        Assert.False(bridge.Write(new LVEmsSignal(), 0));
         Assert.Equal(0, bridge.Read(0).max);
     }
 }
