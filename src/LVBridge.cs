@@ -28,10 +28,10 @@ namespace LVBridge
             {
                 SharedMemAcessor.GetData(anInput, values);
                 signal = new LVEmsSignal();
-                signal.amplitude = Convert.ToDouble(values[0]);
-                signal.frequency = Convert.ToDouble(values[1]);
-                signal.phase = Convert.ToDouble(values[2]);
-                signal.DC = Convert.ToDouble(values[3]);
+                signal.amplitude = values[0];
+                signal.frequency = values[1];
+                signal.phase = values[2];
+                signal.DC = values[3];
                 signal.waveForm = LVEmsSignal.WaveForm.SIN;
                 signal.min = -800;
                 signal.max = 800;
